@@ -1,0 +1,69 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
+using System.Resources;
+using System.Runtime.CompilerServices;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace EnterpriseRootDirToolkit.My.Resources
+{
+    [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [DebuggerNonUserCode]
+    [CompilerGenerated]
+    [StandardModule]
+    [HideModuleName]
+    internal sealed class Resources
+    {
+        private static ResourceManager resourceMan;
+
+        private static CultureInfo resourceCulture;
+
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        internal static ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    ResourceManager resourceManager = new ResourceManager("EnterpriseRootDirToolkit.Resources", typeof(Resources).Assembly);
+                    resourceMan = resourceManager;
+                }
+                return resourceMan;
+            }
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        internal static CultureInfo Culture
+        {
+            get
+            {
+                return resourceCulture;
+            }
+            set
+            {
+                resourceCulture = value;
+            }
+        }
+
+        internal static Bitmap ConnectionError
+        {
+            get
+            {
+                object @object = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("ConnectionError", resourceCulture));
+                return (Bitmap)@object;
+            }
+        }
+
+        internal static Bitmap ConnectionOK
+        {
+            get
+            {
+                object @object = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("ConnectionOK", resourceCulture));
+                return (Bitmap)@object;
+            }
+        }
+    }
+}
