@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using EnterpriseRootDirToolkit;
 using EnterpriseRootDirToolkit.My;
 using EnterpriseRootDirToolkit.My.Resources;
@@ -59,6 +62,48 @@ public class MainFormTests : IDisposable
         Assert.Equal(expected.GetPixel(0, 0), ((Bitmap)form.PictureBox1.Image).GetPixel(0, 0));
     }
 
+    private static IEnumerable<Control> AllControls(Control parent)
+    {
+        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+    }
+
+    private static void Press(Form dialog, string caption)
+    {
+        AllControls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == caption).PerformClick();
+    }
+
+    // Clicks Change, types the answer into the InputBox and answers a warning, if one comes, with
+    // warningAnswer; returns whether the warning came.
+    private static bool Change(MainForm form, string answer, string warningAnswer)
+    {
+        bool warned = false;
+        using (Timer timer = new Timer { Interval = 100 })
+        {
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible);
+                if (dialog == null)
+                {
+                    return;
+                }
+                TextBox box = AllControls(dialog).OfType<TextBox>().FirstOrDefault();
+                if (box != null)
+                {
+                    box.Text = answer;
+                    Press(dialog, "OK");
+                }
+                else
+                {
+                    warned = true;
+                    Press(dialog, warningAnswer ?? "No");
+                }
+            };
+            timer.Start();
+            form.btnChange.PerformClick();
+        }
+        return warned;
+    }
+
     [Fact]
     public void ShowsWhetherStoredFolderIsConfiguredCorrectly()
     {
@@ -68,5 +113,23 @@ public class MainFormTests : IDisposable
 
         Registry.SetValue(Key, "EnterpriseRoot", bad);
         AssertShows(ShownForm(), bad, false);
+    }
+
+    [Fact]
+    public void ChangeStoresNewFolderAfterWarningWhenItFailsCheck()
+    {
+        MainForm form = ShownForm();
+
+        Assert.False(Change(form, good, null));
+        Assert.Equal(good, Registry.GetValue(Key, "EnterpriseRoot", null));
+        AssertShows(form, good, true);
+
+        Assert.True(Change(form, bad, "No"));
+        Assert.Equal(good, Registry.GetValue(Key, "EnterpriseRoot", null));
+        AssertShows(form, good, true);
+
+        Assert.True(Change(form, bad, "Yes"));
+        Assert.Equal(bad, Registry.GetValue(Key, "EnterpriseRoot", null));
+        AssertShows(form, bad, false);
     }
 }
