@@ -208,10 +208,15 @@ namespace EnterpriseRootDirToolkit
         private void btnChange_Click(object sender, EventArgs e)
         {
             string prompt = Interaction.InputBox("Enter the new enterprise root dir");
+            // Cancelling the InputBox yields an empty string; nothing is changed then.
+            if (prompt.Length == 0)
+            {
+                return;
+            }
+
             // MsgBox is shown only when the entered folder fails the check; answering No leaves
-            // the registry untouched. Cancelling the InputBox yields an empty string, which fails
-            // the check and still reaches this prompt.
-            if (!RootDirCorrect(prompt) && Interaction.MsgBox("This root dir is not correct. Are you sure you wish to set it?", MsgBoxStyle.Question | MsgBoxStyle.YesNo | MsgBoxStyle.Critical, "Warning") == MsgBoxResult.No)
+            // the registry untouched.
+            if (!RootDirCorrect(prompt) && Interaction.MsgBox("This root dir is not correct. Are you sure you wish to set it?", MsgBoxStyle.Question | MsgBoxStyle.YesNo, "Warning") == MsgBoxResult.No)
             {
                 return;
             }
@@ -219,8 +224,6 @@ namespace EnterpriseRootDirToolkit
             string lp_strKeyName = "HKEY_USER_SELECTABLE";
             string lp_strSubKey = "SOFTWARE\\Attribute\\DataPA\\FormData";
             string lp_strValueName = "EnterpriseRoot";
-            // The value is written unchecked, so an empty string is stored if the user cancels and
-            // then confirms.
             RegUtils.WriteKeyValue(ref lp_strKeyName, ref lp_strSubKey, ref lp_strValueName, ref prompt);
 
             // Re-reads the root dir through OpsysInfo rather than using the entered text, so the
