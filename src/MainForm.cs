@@ -62,49 +62,49 @@ namespace EnterpriseRootDirToolkit
             lblCurrentStatus = new global::ComponentFactory.Krypton.Toolkit.KryptonLabel();
             btnChange = new global::ComponentFactory.Krypton.Toolkit.KryptonButton();
             ((global::System.ComponentModel.ISupportInitialize)KryptonPanel1).BeginInit();
-            ((global::System.Windows.Forms.Control)KryptonPanel1).SuspendLayout();
+            KryptonPanel1.SuspendLayout();
             ((global::System.ComponentModel.ISupportInitialize)PictureBox1).BeginInit();
-            ((global::System.Windows.Forms.Control)this).SuspendLayout();
-            ((global::System.Windows.Forms.Control)KryptonPanel1).Controls.Add((global::System.Windows.Forms.Control)(object)btnChange);
-            ((global::System.Windows.Forms.Control)KryptonPanel1).Controls.Add((global::System.Windows.Forms.Control)(object)PictureBox1);
-            ((global::System.Windows.Forms.Control)KryptonPanel1).Controls.Add((global::System.Windows.Forms.Control)(object)lblCurrentStatus);
-            ((global::System.Windows.Forms.Control)KryptonPanel1).Dock = global::System.Windows.Forms.DockStyle.Fill;
-            ((global::System.Windows.Forms.Control)KryptonPanel1).Location = new global::System.Drawing.Point(0, 0);
-            ((global::System.Windows.Forms.Control)KryptonPanel1).Name = "KryptonPanel1";
-            ((global::System.Windows.Forms.Control)KryptonPanel1).Size = new global::System.Drawing.Size(762, 53);
-            ((global::System.Windows.Forms.Control)KryptonPanel1).TabIndex = 0;
-            ((global::System.Windows.Forms.Control)PictureBox1).BackColor = global::System.Drawing.Color.Transparent;
+            this.SuspendLayout();
+            KryptonPanel1.Controls.Add(btnChange);
+            KryptonPanel1.Controls.Add(PictureBox1);
+            KryptonPanel1.Controls.Add(lblCurrentStatus);
+            KryptonPanel1.Dock = global::System.Windows.Forms.DockStyle.Fill;
+            KryptonPanel1.Location = new global::System.Drawing.Point(0, 0);
+            KryptonPanel1.Name = "KryptonPanel1";
+            KryptonPanel1.Size = new global::System.Drawing.Size(762, 53);
+            KryptonPanel1.TabIndex = 0;
+            PictureBox1.BackColor = global::System.Drawing.Color.Transparent;
             PictureBox1.Image = global::EnterpriseRootDirToolkit.My.Resources.Resources.ConnectionOK;
-            ((global::System.Windows.Forms.Control)PictureBox1).Location = new global::System.Drawing.Point(12, 12);
-            ((global::System.Windows.Forms.Control)PictureBox1).Name = "PictureBox1";
-            ((global::System.Windows.Forms.Control)PictureBox1).Size = new global::System.Drawing.Size(19, 20);
-            ((global::System.Windows.Forms.Control)PictureBox1).TabIndex = 1;
+            PictureBox1.Location = new global::System.Drawing.Point(12, 12);
+            PictureBox1.Name = "PictureBox1";
+            PictureBox1.Size = new global::System.Drawing.Size(19, 20);
+            PictureBox1.TabIndex = 1;
             PictureBox1.TabStop = false;
-            ((global::System.Windows.Forms.Control)lblCurrentStatus).Location = new global::System.Drawing.Point(37, 12);
-            ((global::System.Windows.Forms.Control)lblCurrentStatus).Name = "lblCurrentStatus";
-            ((global::System.Windows.Forms.Control)lblCurrentStatus).Size = new global::System.Drawing.Size(98, 20);
-            ((global::System.Windows.Forms.Control)lblCurrentStatus).TabIndex = 0;
+            lblCurrentStatus.Location = new global::System.Drawing.Point(37, 12);
+            lblCurrentStatus.Name = "lblCurrentStatus";
+            lblCurrentStatus.Size = new global::System.Drawing.Size(98, 20);
+            lblCurrentStatus.TabIndex = 0;
             lblCurrentStatus.Values.Text = "lblCurrentStatus";
-            ((global::System.Windows.Forms.Control)btnChange).Anchor = global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right;
-            ((global::System.Windows.Forms.Control)btnChange).Location = new global::System.Drawing.Point(660, 12);
-            ((global::System.Windows.Forms.Control)btnChange).Name = "btnChange";
-            ((global::System.Windows.Forms.Control)btnChange).Size = new global::System.Drawing.Size(90, 25);
-            ((global::System.Windows.Forms.Control)btnChange).TabIndex = 2;
+            btnChange.Anchor = global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right;
+            btnChange.Location = new global::System.Drawing.Point(660, 12);
+            btnChange.Name = "btnChange";
+            btnChange.Size = new global::System.Drawing.Size(90, 25);
+            btnChange.TabIndex = 2;
             btnChange.Values.Text = "Change";
-            ((global::System.Windows.Forms.ContainerControl)this).AutoScaleDimensions = new global::System.Drawing.SizeF(6f, 13f);
-            ((global::System.Windows.Forms.ContainerControl)this).AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
-            ((global::System.Windows.Forms.Form)this).ClientSize = new global::System.Drawing.Size(762, 53);
-            ((global::System.Windows.Forms.Control)this).Controls.Add((global::System.Windows.Forms.Control)(object)KryptonPanel1);
-            ((global::System.Windows.Forms.Form)this).Icon = (global::System.Drawing.Icon)rm.GetObject("$this.Icon");
-            ((global::System.Windows.Forms.Form)this).MaximizeBox = false;
-            ((global::System.Windows.Forms.Form)this).MinimizeBox = false;
-            ((global::System.Windows.Forms.Control)this).Name = "MainForm";
-            ((global::System.Windows.Forms.Form)this).Text = "DataPA Enterprise Root directory utility";
+            this.AutoScaleDimensions = new global::System.Drawing.SizeF(6f, 13f);
+            this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new global::System.Drawing.Size(762, 53);
+            this.Controls.Add(KryptonPanel1);
+            this.Icon = (global::System.Drawing.Icon)rm.GetObject("$this.Icon");
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "MainForm";
+            this.Text = "DataPA Enterprise Root directory utility";
             ((global::System.ComponentModel.ISupportInitialize)KryptonPanel1).EndInit();
-            ((global::System.Windows.Forms.Control)KryptonPanel1).ResumeLayout(false);
-            ((global::System.Windows.Forms.Control)KryptonPanel1).PerformLayout();
+            KryptonPanel1.ResumeLayout(false);
+            KryptonPanel1.PerformLayout();
             ((global::System.ComponentModel.ISupportInitialize)PictureBox1).EndInit();
-            ((global::System.Windows.Forms.Control)this).ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         internal virtual KryptonPanel KryptonPanel1
@@ -160,12 +160,12 @@ namespace EnterpriseRootDirToolkit
                 EventHandler value2 = new EventHandler(btnChange_Click);
                 if (_btnChange != null)
                 {
-                    ((global::System.Windows.Forms.Control)_btnChange).Click -= value2;
+                    _btnChange.Click -= value2;
                 }
                 _btnChange = value;
                 if (_btnChange != null)
                 {
-                    ((global::System.Windows.Forms.Control)_btnChange).Click += value2;
+                    _btnChange.Click += value2;
                 }
             }
         }
