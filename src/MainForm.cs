@@ -157,15 +157,15 @@ namespace EnterpriseRootDirToolkit
             {
                 // The same handler is detached from the old button before being attached to the
                 // new one, so reassigning the control never fires the click twice.
-                EventHandler value2 = new EventHandler(btnChange_Click);
+                EventHandler handler = new EventHandler(btnChange_Click);
                 if (_btnChange != null)
                 {
-                    _btnChange.Click -= value2;
+                    _btnChange.Click -= handler;
                 }
                 _btnChange = value;
                 if (_btnChange != null)
                 {
-                    _btnChange.Click += value2;
+                    _btnChange.Click += handler;
                 }
             }
         }
@@ -207,16 +207,16 @@ namespace EnterpriseRootDirToolkit
 
         private void btnChange_Click(object sender, EventArgs e)
         {
-            string prompt = Interaction.InputBox("Enter the new enterprise root dir");
+            string newRootDir = Interaction.InputBox("Enter the new enterprise root dir");
             // Cancelling the InputBox yields an empty string; nothing is changed then.
-            if (prompt.Length == 0)
+            if (newRootDir.Length == 0)
             {
                 return;
             }
 
             // MsgBox is shown only when the entered folder fails the check; answering No leaves
             // the registry untouched.
-            if (!RootDirCorrect(prompt) && Interaction.MsgBox("This root dir is not correct. Are you sure you wish to set it?", MsgBoxStyle.Question | MsgBoxStyle.YesNo, "Warning") == MsgBoxResult.No)
+            if (!RootDirCorrect(newRootDir) && Interaction.MsgBox("This root dir is not correct. Are you sure you wish to set it?", MsgBoxStyle.Question | MsgBoxStyle.YesNo, "Warning") == MsgBoxResult.No)
             {
                 return;
             }
@@ -224,7 +224,7 @@ namespace EnterpriseRootDirToolkit
             string lp_strKeyName = "HKEY_USER_SELECTABLE";
             string lp_strSubKey = "SOFTWARE\\Attribute\\DataPA\\FormData";
             string lp_strValueName = "EnterpriseRoot";
-            RegUtils.WriteKeyValue(ref lp_strKeyName, ref lp_strSubKey, ref lp_strValueName, ref prompt);
+            RegUtils.WriteKeyValue(ref lp_strKeyName, ref lp_strSubKey, ref lp_strValueName, ref newRootDir);
 
             // Re-reads the root dir through OpsysInfo rather than using the entered text, so the
             // label shows what was actually stored.
