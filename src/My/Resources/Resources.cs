@@ -52,8 +52,7 @@ namespace EnterpriseRootDirToolkit.My.Resources
         {
             get
             {
-                object @object = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("ConnectionError", resourceCulture));
-                return (Bitmap)@object;
+                return (Bitmap)ResourceManager.GetObject("ConnectionError", resourceCulture);
             }
         }
 
@@ -61,8 +60,7 @@ namespace EnterpriseRootDirToolkit.My.Resources
         {
             get
             {
-                object @object = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("ConnectionOK", resourceCulture));
-                return (Bitmap)@object;
+                return (Bitmap)ResourceManager.GetObject("ConnectionOK", resourceCulture);
             }
         }
     }
