@@ -21,7 +21,7 @@ namespace EnterpriseRootDirToolkit.My
 
         private static MySettings defaultInstance = (MySettings)SettingsBase.Synchronized(new MySettings());
 
-        private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+        private static object addedHandlerLockObject = new object();
 
         public MySettings()
         {
@@ -43,23 +43,12 @@ namespace EnterpriseRootDirToolkit.My
             {
                 if (!addedHandler)
                 {
-                    object mySettings = addedHandlerLockObject;
-                    ObjectFlowControl.CheckForSyncLockOnValueType(mySettings);
-                    bool lockTaken = false;
-                    try
+                    lock (addedHandlerLockObject)
                     {
-                        Monitor.Enter(mySettings, ref lockTaken);
                         if (!addedHandler)
                         {
                             MyProject.Application.Shutdown += AutoSaveSettings;
                             addedHandler = true;
-                        }
-                    }
-                    finally
-                    {
-                        if (lockTaken)
-                        {
-                            Monitor.Exit(mySettings);
                         }
                     }
                 }
